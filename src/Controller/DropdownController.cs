@@ -65,5 +65,5 @@ public class DropdownController : IReactComponentController
            );
     }
 
-    private CommandAction GetCommandAction() => new CommandAction(new AddPerson(AggregateID<Person>.Create(), new PersonInfo("name1", "name2", default, "bio", true, default, default, default, default)), null, () => TestString = "Command");
+    private CommandAction GetCommandAction() => new CommandAction(new AddPerson(AggregateID<Person>.Create(), new PersonInfo("name1", "name2", default, "bio", true, default, default, default, default, default)), null, () => TestString = "Command");
 }

@@ -1,5 +1,5 @@
 using ACL.MUI.Components;
-using ACL.MUI.DOM;
+using ACL.MUI;
 using ACL.Sys;
 using ACL.UI.React;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ACL.MUI.Components.Search;
-using ACL.MUI.DOM;
+using ACL.MUI;
 using ACL.Sys;
 using ACL.UI.React;
 

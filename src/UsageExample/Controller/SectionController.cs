@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using ACL.MUI.DOM;
+using ACL.MUI;
 using ACL.UI.React;
 
 namespace UsageExample.Controller;

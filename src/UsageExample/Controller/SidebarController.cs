@@ -2,7 +2,7 @@ using ACL.MUI.Components;
 using ACL.MUI.Components.MenuClasses;
 using ACL.MUI.Components.Search;
 using ACL.MUI.Controller;
-using ACL.MUI.DOM;
+using ACL.MUI;
 using ACL.MQ;
 using ACL.Sys;
 using ACL.UI.React;
@@ -61,6 +61,7 @@ public class SidebarController : BaseSidebarController
 				new SidebarModule.MenuEntry((InternationalString)"Form", "fas fa-user-alt", FormController.Render),
 				new SidebarModule.MenuEntry((InternationalString)"Buttons", "fas fa-list-ul", ButtonController.Render),
 				new SidebarModule.MenuEntry((InternationalString)"Calendar", "fas fa-list-ul", CalendarController.Render),
+				new SidebarModule.MenuEntry((InternationalString)"Pagination", "fas fa-list-ul", PaginationController.Render),
 				new SidebarModule.Divider(),
 				new SidebarModule.MenuEntry((InternationalString)"Modal", "fas fa-list-ul", ModalController.Render),
 				new SidebarModule.MenuEntry((InternationalString)"Ball", "fas fa-list-ul", BallController.Render),

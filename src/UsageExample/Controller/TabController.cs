@@ -1,5 +1,5 @@
 using ACL.MUI.Components;
-using ACL.MUI.DOM;
+using ACL.MUI;
 using ACL.UI.React;
 
 namespace UsageExample.Controller;

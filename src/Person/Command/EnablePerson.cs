@@ -1,0 +1,5 @@
+using ACL.ES;
+
+namespace UsageExample.BC.Person.Command;
+
+public record EnablePerson(AggregateID<Person> ID) : AggregateCommand<Person>(ID);
