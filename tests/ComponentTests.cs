@@ -80,7 +80,7 @@ public class ComponentTests
 		Assert.Contains("▾ Ian Glass FooterTestStuff", shell.Set("Select Person", "glassy", 1).Text);
 		Assert.Contains("▾ FooterTestStuff", shell.Set("Select Person", "nobody", 1).Text);
 		Assert.Contains("▾ Nick Fury Oscar Lobesco", shell.Set("Select Person", "", 1).Text);
-		shell.Post("e", Regex.Matches(shell.Page, @"value=""(\d+)"" class=""Link""><div class=""row""><span>Ian</span><span>Glass")[0].Groups[1].Value);
+		shell.Post(("e", Regex.Matches(shell.Page, @"value=""(\d+)"" class=""Link""><div class=""row""><span>Ian</span><span>Glass")[0].Groups[1].Value));
 		Assert.Matches(@"^ Home Alex Logout Ian Glass Select Person", shell.Text);
 	}
 

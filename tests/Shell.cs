@@ -32,19 +32,24 @@ public class Shell
 	// The page's text, without tags.
 	public string Text => WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Page, "<style>.*</style>|<[^>]+>", " "), @"\s+", " "));
 
-	public Shell Click(string label, int nth = 0) => Post("e", Find($@"<button name=""e"" value=""(\d+)""[^>]*>(?:<[^>]*>)*{Regex.Escape(WebUtility.HtmlEncode(label))}<", nth));
+	public Shell Click(string label, int nth = 0) => Post(("e", Find($@"<button name=""e"" value=""(\d+)""[^>]*>(?:<[^>]*>)*{Regex.Escape(WebUtility.HtmlEncode(label))}<", nth)));
 
-	public Shell Set(string label, string value, int nth = 0) => Post(Find($@"<label>{Regex.Escape(label)}<\w+ name=""(\d+)""", nth), value);
+	public Shell Set(string label, string value, int nth = 0) => Post((InputID(label, nth), value));
 
-	public Shell Post(string name, string value)
+	// Posts several inputs at once, as a browser submits its whole form.
+	public Shell Submit(params (string Label, string Value)[] inputs) => Post(inputs.Select(i => (InputID(i.Label, 0), i.Value)).ToArray());
+
+	public Shell Post(params (string Name, string Value)[] fields)
 	{
-		var response = Client.PostAsync(Url, new FormUrlEncodedContent([new(name, value)])).Result;
+		var response = Client.PostAsync(Url, new FormUrlEncodedContent(fields.Select(f => KeyValuePair.Create(f.Name, f.Value)))).Result;
 		ContentType = response.Content.Headers.ContentType?.MediaType;
 		Page = ContentType == "text/html" ? response.Content.ReadAsStringAsync().Result : Client.GetStringAsync(Url).Result;
 		return this;
 	}
 
 	public bool CanClick(string label) => Regex.IsMatch(Page, $@"name=""e""[^>]*>{Regex.Escape(label)}<");
+
+	private string InputID(string label, int nth) => Find($@"<label>{Regex.Escape(label)}<\w+ name=""(\d+)""", nth);
 
 	private string Find(string pattern, int nth) => Regex.Matches(Page, pattern)[nth].Groups[1].Value;
 }

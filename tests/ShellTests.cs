@@ -65,7 +65,9 @@ public class ShellTests
 	[Fact]
 	public void InputsKeepWhatIsTyped()
 	{
-		var shell = new Shell("topbar").Click("Inputs").Set("label", "typed", 1).Set("color input", "#00ff00")
+		var shell = new Shell("topbar").Click("Inputs");
+		Assert.Contains("<span>red</span>", shell.Submit(("regular input", "red"), ("color input", "#000000")).Page);
+		shell.Set("label", "typed", 1).Set("color input", "#00ff00")
 			.Set("TimeSpan", "03:04", 1).Set("TimeOnly", "10:30").Set("DateOnly", "2024-02-29");
 		Assert.Equal(3, shell.Page.Split(">typed</textarea>").Length - 1);
 		Assert.Matches(@"<span>#00ff00</span><label>regular input<input name=""\d+"" type=""text"" value=""#00ff00""", shell.Page);

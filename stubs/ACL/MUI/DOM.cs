@@ -1,6 +1,7 @@
 // Stand-in for the maker's ACL library (ACL.MUI): the elements and inputs, as plain nodes for the renderer stand-in.
 // An input hands its handler the parsed value; text it cannot parse, or a value outside its limits, is not handed on.
 using System.Globalization;
+using System.Text.RegularExpressions;
 using ACL.UI.React;
 
 namespace ACL.MUI;
@@ -40,7 +41,13 @@ public static class DOM
 	public static VNode InputArea(string label, string value, Action<string> onChange, string style = null, Size size = Size.Regular) =>
 		Field("textarea", null, label, value, onChange, $"{style} {size}");
 
-	public static VNode ColorInput(string label, string value, Action<string> onChange) => Field("input", "color", label, value, onChange, null);
+	public static VNode ColorInput(string label, string value, Action<string> onChange)
+	{
+		var field = Field("input", "color", label, value, onChange, null);
+		// A browser posts black for a value that is no colour: only another colour is a change.
+		if (!Regex.IsMatch(value ?? "", "^#[0-9a-fA-F]{6}$")) field.Children[0].Value = "#000000";
+		return field;
+	}
 
 	public static VNode DateInput(string label, DateOnly value, Action<DateOnly> onChange, string style = null,
 		DateOnly? DateLowerLimit = null, DateOnly? DateUpperLimit = null) =>
