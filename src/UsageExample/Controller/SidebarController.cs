@@ -80,12 +80,12 @@ public class SidebarController : BaseSidebarController
 				),
 				new SidebarModule.MenuEntry((InternationalString)"Sections", "fas fa-user-alt", SectionController.Render),
 				new SidebarModule.MenuEntry((InternationalString)"Inputs", "fas fa-receipt", InputController.Render),
-				new SidebarModule.MenuEntry((InternationalString)"Inputs", "fas fa-receipt", () => Content == InputController.Render, cb)
+				new SidebarModule.MenuEntry((InternationalString)"Inputs", "fas fa-receipt", () => Content == InputController.Render, ShowInputsWithRightSidebar)
 			},
 			() => Content, newContent => SetContent(newContent, footerContent: null, rightSideBarContent:null));
 	}
 
-	private void cb()
+	private void ShowInputsWithRightSidebar()
 	{
 		SetContent(
 			InputController.Render,
