@@ -18,7 +18,7 @@ public class TableController
 			Description = description;
 		}
 	}
-	private DemoClass[] array = new DemoClass[]
+	private DemoClass[] Rows = new DemoClass[]
 	{
 		new DemoClass("Peter", 22, "male"),
 		new DemoClass("Petra", 32, "female"),
@@ -34,24 +34,22 @@ public class TableController
 
 	public VNode Render()
 	{
-		return TableComponent<DemoClass>.Use(array, Columns());
+		return TableComponent<DemoClass>.Use(Rows, Columns());
 	}
 
 	private TableComponent<DemoClass>.BaseColumn[] Columns()
 	{
-		var name = new TableComponent<DemoClass>.TextColumn("name", s => s.Name, 10);
-		var age = new TableComponent<DemoClass>.TextColumn("age", s => s.Age.ToString(), (decimal)3.5);
-		var description = new TableComponent<DemoClass>.TextColumn("desciption", s => s.Description, 12.1m);
-		var description2 = new TableComponent<DemoClass>.TextColumn("desciption2", s => s.Description, 12.1m);
-		var description3 = new TableComponent<DemoClass>.TextColumn("desciption3", s => s.Description, 12.1m);
-		var description4 = new TableComponent<DemoClass>.TextColumn("desciption4", s => s.Description, 12.1m);
-		var description5 = new TableComponent<DemoClass>.TextColumn("desciption5", s => s.Description, 12.1m);
-		var description6 = new TableComponent<DemoClass>.TextColumn("desciption6", s => s.Description, 12.1m);
-		var description7 = new TableComponent<DemoClass>.TextColumn("desciption7", s => s.Description, 12.1m);
-
 		return new TableComponent<DemoClass>.BaseColumn[]
 		{
-			name, age, description, description2, description3, description4, description5, description6, description7
+			new TableComponent<DemoClass>.TextColumn("name", s => s.Name, 10),
+			new TableComponent<DemoClass>.TextColumn("age", s => s.Age.ToString(), 3.5m),
+			new TableComponent<DemoClass>.TextColumn("desciption", s => s.Description, 12.1m),
+			new TableComponent<DemoClass>.TextColumn("desciption2", s => s.Description, 12.1m),
+			new TableComponent<DemoClass>.TextColumn("desciption3", s => s.Description, 12.1m),
+			new TableComponent<DemoClass>.TextColumn("desciption4", s => s.Description, 12.1m),
+			new TableComponent<DemoClass>.TextColumn("desciption5", s => s.Description, 12.1m),
+			new TableComponent<DemoClass>.TextColumn("desciption6", s => s.Description, 12.1m),
+			new TableComponent<DemoClass>.TextColumn("desciption7", s => s.Description, 12.1m)
 		};
 	}
 }
