@@ -24,7 +24,7 @@ public class ModalController
 			"Modal Title is fat",
 			() => RenderModalBody(),
 			new[] {
-				(Func<Action, VNode>) ModalComponent.Close,
+				ModalComponent.Close,
 				ModalComponent.Cancel
 			},
 			modalSize,
