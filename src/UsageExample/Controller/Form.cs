@@ -163,8 +163,7 @@ internal class FormController
 			);
 			if(Entry.PersonID==default)
 			{
-				var id = AggregateID<Person>.Create();
-				return new AddPerson(id, info);
+				return new AddPerson(AggregateID<Person>.Create(), info);
 			}
 
 			return new ChangePerson(Entry.PersonID, info);
